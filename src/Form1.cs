@@ -38,7 +38,7 @@ namespace Syrazo.eR.DocTypes
             public bool links;
         }
 
-        private KnownConfigurations configs;
+        private Configuration configs;
         private OracleConnection connection;
         private Dictionary<string, Aplicacao> aplicacoes;
         public Form1()
