@@ -474,6 +474,7 @@ namespace Syrazo.eR.DocTypes
         private void undoAppButton_Click(object sender, EventArgs e)
         {
             tree.Enabled = true;
+            labAppId.ReadOnly = true;
             TreeViewEventArgs eargs = new TreeViewEventArgs(tree.SelectedNode);
             treeView1_AfterSelect(this, eargs);
             undoAppButton.Visible = false;
@@ -584,6 +585,7 @@ namespace Syrazo.eR.DocTypes
         private void undoTypButton_Click(object sender, EventArgs e)
         {
             tree.Enabled = true;
+            labTipoDocId.ReadOnly = true;
             TreeViewEventArgs eargs = new TreeViewEventArgs(tree.SelectedNode);
             treeView1_AfterSelect(this, eargs);
             undoTypButton.Visible = false;

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data.OracleClient;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,28 +12,99 @@ using Xunit;
 namespace Syrazo.eR.DocTypes.Tests
 {
     /// <summary>
-    /// Runs each test in a new temporary current folder and finds Form1's controls by name.
+    /// Runs each test in a new temporary current folder, starts Form1 there and answers its
+    /// message boxes: under Mono a MessageBox is a modal form listed in Application.OpenForms.
     /// </summary>
     public abstract class FormTest : IDisposable
     {
         readonly string previousDir = Directory.GetCurrentDirectory();
+        readonly List<Form> forms = new List<Form>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly Timer timer = new Timer { Interval = 20 };
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        protected readonly List<string> Messages = new List<string>();
+        /// <summary>The answers to the next message boxes; OK once they run out.</summary>
+        protected readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
         protected FormTest()
         {
             Directory.CreateDirectory(Dir);
             Directory.SetCurrentDirectory(Dir);
+            timer.Tick += AnswerMessageBox;
+            timer.Start();
         }
 
         public void Dispose()
         {
+            timer.Dispose();
+            foreach (Form form in forms)
+                form.Dispose();
             Directory.SetCurrentDirectory(previousDir);
             Directory.Delete(Dir, true);
+        }
+
+        void AnswerMessageBox(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name == "MessageBoxForm" && answered.Add(form))
+                {
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                    return;
+                }
+            }
+        }
+
+        protected Form1 Start()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            forms.Add(form);
+            return form;
+        }
+
+        /// <summary>Starts the program and connects it to the database TESTDB.</summary>
+        protected Form1 Connect()
+        {
+            Form1 form = Start();
+            Get<TextBox>(form, "dbName").Text = "TESTDB";
+            Click(form, "connectButton");
+            return form;
         }
 
         protected static T Get<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        protected static void Click(Form form, string name)
+        {
+            Get<Button>(form, name).PerformClick();
+        }
+
+        protected static TreeNodeCollection Nodes(Form form)
+        {
+            return Get<TreeView>(form, "tree").Nodes;
+        }
+
+        /// <summary>Runs SQL on TESTDB with the values bound to :p0, :p1, ...</summary>
+        protected static object Execute(string sql, params object[] values)
+        {
+            OracleConnection connection = new OracleConnection("Data Source=TESTDB");
+            connection.Open();
+            try
+            {
+                OracleCommand command = new OracleCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+            finally
+            {
+                connection.Close();
+            }
         }
     }
 }
