@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OracleClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +27,8 @@ namespace Syrazo.eR.DocTypes.Tests
         protected readonly List<string> Messages = new List<string>();
         /// <summary>The answers to the next message boxes; OK once they run out.</summary>
         protected readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>The file that the next file dialog opens.</summary>
+        protected string FileToOpen;
 
         protected FormTest()
         {
@@ -52,6 +55,12 @@ namespace Syrazo.eR.DocTypes.Tests
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                    return;
+                }
+                if (form.GetType().Name == "DialogForm" && form.Visible && answered.Add(form))
+                {
+                    form.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = FileToOpen;
+                    form.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                     return;
                 }
             }
