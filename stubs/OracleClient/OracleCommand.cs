@@ -102,9 +102,9 @@ namespace System.Data.OracleClient
 
         internal static object ToOracle(object value)
         {
-            if (value is long || value is int || value is double)
+            if (value is long || value is double)
                 return Convert.ToDecimal(value);
-            return value ?? DBNull.Value;
+            return value;
         }
     }
 }
