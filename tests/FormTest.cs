@@ -14,7 +14,7 @@ namespace Syrazo.eR.DocTypes.Tests
 {
     /// <summary>
     /// Runs each test in a new temporary current folder, starts Form1 there and answers its
-    /// message boxes: under Mono a MessageBox is a modal form listed in Application.OpenForms.
+    /// message boxes and file dialogs: under Mono each is a modal form listed in Application.OpenForms.
     /// </summary>
     public abstract class FormTest : IDisposable
     {
@@ -34,7 +34,7 @@ namespace Syrazo.eR.DocTypes.Tests
         {
             Directory.CreateDirectory(Dir);
             Directory.SetCurrentDirectory(Dir);
-            timer.Tick += AnswerMessageBox;
+            timer.Tick += AnswerDialogs;
             timer.Start();
         }
 
@@ -47,7 +47,7 @@ namespace Syrazo.eR.DocTypes.Tests
             Directory.Delete(Dir, true);
         }
 
-        void AnswerMessageBox(object sender, EventArgs e)
+        void AnswerDialogs(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms)
             {
