@@ -130,6 +130,8 @@ namespace Syrazo.eR.DocTypes
             connection = new OracleConnection("Data Source=" + dbName.Text + ";User Id=" + dbUser.Text + ";Password=" + dbPass.Text + "");
             connection.Open();
             buttSprite.Enabled = true;
+            groupBox1.Enabled = true;
+            groupBox2.Enabled = true;
             ReLoadAll();
         }
         private void ReLoadAll()
@@ -210,6 +212,9 @@ namespace Syrazo.eR.DocTypes
         {
             connectButton.Enabled = true;
             button2.Enabled = false;
+            // Nothing in the two panels works without the connection.
+            groupBox1.Enabled = false;
+            groupBox2.Enabled = false;
             connection.Close();            
         }
 
@@ -624,7 +629,7 @@ namespace Syrazo.eR.DocTypes
                     {
                         // The thumbnail is written first to aplicacao_id_tipo_documento_id.png in
                         // the current directory and then moved into the sprite folder.
-                        FileStream file = new FileStream(td.aplicacao_id + "_" + td.tipo_documento_id + ".png", FileMode.OpenOrCreate, FileAccess.Write);
+                        FileStream file = new FileStream(td.aplicacao_id + "_" + td.tipo_documento_id + ".png", FileMode.Create, FileAccess.Write);
                         file.Write(bytes, 0, bytes.Length);
                         file.Dispose();
                         if (File.Exists(textShell.Text + "\\App_Sprites\\DocTypes\\" + td.aplicacao_id + "_" + td.tipo_documento_id + ".png"))

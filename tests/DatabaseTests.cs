@@ -43,6 +43,8 @@ namespace Syrazo.eR.DocTypes.Tests
             OracleConnection connection = (OracleConnection)typeof(Form1).GetField("connection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.Equal(ConnectionState.Closed, connection.State);
             Assert.True(Get<Button>(form, "connectButton").Enabled);
+            Click(form, "newAppButton");
+            Assert.True(Get<TreeView>(form, "tree").Enabled);
         }
 
         [Fact]
