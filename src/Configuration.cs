@@ -24,8 +24,7 @@ namespace Syrazo.eR.DocTypes {
         /// returned.
         /// </summary>
         public static string Dir() {
-            string dir1 = Path.Combine(Directory.GetCurrentDirectory(), dir);
-            return dir1;
+            return Path.Combine(Directory.GetCurrentDirectory(), dir);
         }
     }
 }

@@ -178,8 +178,7 @@ namespace Syrazo.eR.DocTypes
                     try
                     {
                         MemoryStream mstream = new MemoryStream((byte[])reader["logotipo"]);
-                        Image img = Image.FromStream(mstream);
-                        tipoDoc.logotipo = img;
+                        tipoDoc.logotipo = Image.FromStream(mstream);
                     }
                     catch { }
                     // Types are keyed by codigo within their application, so two types with the
@@ -286,8 +285,7 @@ namespace Syrazo.eR.DocTypes
             {
                 try
                 {
-                    Image img = Image.FromFile(openFileDialog1.FileName);
-                    pictureBox2.Image = img;
+                    pictureBox2.Image = Image.FromFile(openFileDialog1.FileName);
                     pictureBox2.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox2.Visible = true;
                     saveButton.Visible = true;

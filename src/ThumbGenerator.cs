@@ -34,8 +34,7 @@ namespace Syrazo.eR.DocTypes {
         /// </summary>
         public static bool ThumbnailCallback()
         {
-            bool result = true;
-            return result;
+            return true;
         }
     }
 }
