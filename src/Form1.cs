@@ -299,8 +299,7 @@ namespace Syrazo.eR.DocTypes
 
         private void saveButton_Click(object sender, EventArgs e)
         {
-            OracleTransaction transaction;
-            transaction = connection.BeginTransaction();
+            OracleTransaction transaction = connection.BeginTransaction();
             try
             {
                 // The logo column is reset first and each chunk is then appended, all in one
